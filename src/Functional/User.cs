@@ -49,7 +49,7 @@ namespace Catcher.Functional
                     clientId = Config.Environment.CurrentBag.clientId;
                 }
 
-                var body = Guodao.Net.RESTful.Get(string.Format("http://203.0.113.10:8307/login/mac?clientId={0}&mac={1}", clientId, mac));
+                var body = Guodao.Net.RESTful.Get(string.Format(Config.Url.macLogin + "?clientId={0}&mac={1}", clientId, mac));
                 var user = Newtonsoft.Json.JsonConvert.DeserializeObject<Entity.GDUser>(body);
 
                 return user;
