@@ -302,10 +302,10 @@ namespace Catcher.views
                 }
                 else if (Config.Environment.CurrentBag.connid > 0 && Config.Environment.CurrentBag.tablename.IsNotEmpty())//系统内部调用数据引擎保存
                 {
-
+                    result = Proxy.mysql.saveRecord(Config.Environment.CurrentBag.connid, Config.Environment.CurrentBag.tablename, Config.Environment.CurrentBag.fields);
                 }
-                // result starts empty and only the web API branch sets it. When no save url is
-                // set, this branch runs as well.
+                // Both save branches set result; it stays empty, and the form clears, only on a
+                // good save or when the bag names neither a save url nor a table.
                 if (result.IsEmpty())
                 {
                     Log.debug("result success");
@@ -631,6 +631,7 @@ namespace Catcher.views
                 return;
             }
             var fieldName = dv.Rows[rowIndex].Cells[0].Value.ToString();
+            dv.CurrentCell = dv.Rows[rowIndex].Cells[0];
             this.switchField();
             var field = Config.Environment.CurrentField;
             if (field != null)
@@ -669,7 +670,8 @@ namespace Catcher.views
         void switchField()
         {
             Config.Environment.CurrentFieldRowIndex = dv.CurrentRow.Index;
-            Config.Environment.CurrentFieldRowName = dv.CurrentRow.Cells[0].Value.ToString();
+            // Under Mono a row enters before its values are set, so the name may still be null.
+            Config.Environment.CurrentFieldRowName = Convert.ToString(dv.CurrentRow.Cells[0].Value);
             Config.Environment.CurrentField = Config.Environment.CurrentBag.getCurrentField();
             rebindTextContent();
 
@@ -1167,9 +1169,9 @@ namespace Catcher.views
             f.content = content;
             bindFieldToDataGridView(f.name);
             rebindTextContent();
-            Config.Environment.CurrentField.status = FieldStatus.Exist;
+            f.status = FieldStatus.Exist;
             setFieldEditStatusColor("lvSuggestionList_MouseDoubleClick");
-            valiFieldAndSetBackColor(Config.Environment.CurrentField);
+            valiFieldAndSetBackColor(f);
         }
 
         /// <summary>
