@@ -38,7 +38,7 @@ namespace Catcher.Functional
         /// <param name="idata">剪贴板数据对象</param>
         /// <param name="IsHtml">是否需要html代码中的a链接</param>
         /// <returns></returns>
-        public static string GetClipData(IDataObject idata, bool IsHtml)
+        public static string GetClipData(IDataObject idata, bool IsHtml = false)
         {
             string linkData = "";
             string ClipStringData = GetDataObjectContent(idata, false); //得到剪贴板数据
