@@ -254,7 +254,9 @@ namespace Catcher.views
         {
             try
             {
-                foreach (ListViewItem lvi in listView1.Items)
+                // A copy of the rows, since saved rows are removed on the way; Mono's collection
+                // would skip the row after each removed one.
+                foreach (ListViewItem lvi in listView1.Items.Cast<ListViewItem>().ToList())
                 {
                     List<Field> rowrecord = getRowRecord(lvi);
                     if (rowrecord == null || rowrecord.Count == 0)
@@ -468,7 +470,7 @@ namespace Catcher.views
 
         private void btndelunselect_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem lvi in listView1.Items)
+            foreach (ListViewItem lvi in listView1.Items.Cast<ListViewItem>().ToList())
             {
                 if (!lvi.Checked)
                 {
