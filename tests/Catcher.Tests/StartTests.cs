@@ -5,12 +5,11 @@ using Xunit;
 
 namespace Catcher.Tests
 {
-    public class StartTests
+    public class StartTests : FormTests
     {
         [Fact]
         public void MainOpensSingleRecordOnTheBagWithItsShownFieldsAndTheUser()
         {
-            Ui.Clean();
             string[] rows = null;
             string user = null;
             var timer = new Timer { Interval = 100 };

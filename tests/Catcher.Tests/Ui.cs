@@ -16,6 +16,31 @@ namespace Catcher.Tests
     /// Drives the forms as a user would: opens a bag the way Program.Main does, calls the handlers
     /// that the controls' events reach, and answers the dialogs that open meanwhile.
     /// </summary>
+    /// <summary>Each test starts clean and closes the forms it opened.</summary>
+    public abstract class FormTests : IDisposable
+    {
+        static FormTests()
+        {
+            // Under Mono, System.Web's first HttpUtility call reads its settings through the web
+            // configuration, which empties appSettings in the test host's AppDomain (not in
+            // Catcher.exe). With the encoder set, that reading never happens.
+            System.Web.Util.HttpEncoder.Current = new System.Web.Util.HttpEncoder();
+        }
+
+        protected FormTests()
+        {
+            Ui.Clean();
+        }
+
+        public void Dispose()
+        {
+            foreach (var f in Application.OpenForms.Cast<Form>().ToList())
+                f.Close();
+            SingleRecord.networkMessageHandle = null;
+            Application.DoEvents();
+        }
+    }
+
     static class Ui
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
@@ -36,7 +61,6 @@ namespace Catcher.Tests
         /// <summary>Program.Main's path without its message loop: sign in, set the bag, show SingleRecord.</summary>
         public static SingleRecord Open(string bagCode)
         {
-            Clean();
             Functional.User.MacLogin();
             Config.Environment.CurrentBag = new Bag { bagCode = bagCode };
             var form = new SingleRecord();
@@ -112,6 +136,67 @@ namespace Catcher.Tests
         public static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
+        }
+
+        public static Field Field(string name)
+        {
+            return Config.Environment.CurrentBag.getField(name);
+        }
+
+        public static DataGridViewRow Row(SingleRecord form, string field)
+        {
+            return Get<DataGridView>(form, "dv").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == field);
+        }
+
+        public static string[] RowNames(SingleRecord form)
+        {
+            return Get<DataGridView>(form, "dv").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToArray();
+        }
+
+        /// <summary>A click on the field's row: the grid's current cell moves there, then dv_Click.</summary>
+        public static void Select(SingleRecord form, string field)
+        {
+            Get<DataGridView>(form, "dv").CurrentCell = Row(form, field).Cells[0];
+            Click(form, "dv_Click");
+        }
+
+        /// <summary>Typing into the editor: its text changes, then the key comes up.</summary>
+        public static void Type(SingleRecord form, string field, string text)
+        {
+            Select(form, field);
+            Get<TextBox>(form, "tbFieldContent").Text = text;
+            Call(form, "tbFieldContent_KeyUp", null, new KeyEventArgs(Keys.A));
+        }
+
+        /// <summary>Fills every field that the meeting bag checks, so that 保存 sends the record.</summary>
+        public static void FillMeeting(SingleRecord form, string title)
+        {
+            Type(form, "title", title);
+            Type(form, "organizer", "中国科学院");
+            Click(form, "btnSuggestionSearch_Click");
+            Type(form, "start_date", "2024-03-05");
+            Type(form, "online", "true");
+        }
+
+        public static DragEventArgs Drop(DataObject data, int x = 0, int y = 0, int keyState = 0)
+        {
+            return new DragEventArgs(data, keyState, x, y, DragDropEffects.Copy, DragDropEffects.Copy);
+        }
+
+        /// <summary>Copied HTML as a browser puts it on the clipboard, with the page's SourceURL.</summary>
+        public static DataObject Html(string sourceUrl, string fragment, string text = null)
+        {
+            var data = new DataObject();
+            data.SetData(DataFormats.Html, "Version:0.9\r\nSourceURL:" + sourceUrl + "\r\n<html><body><!--StartFragment-->" + fragment + "<!--EndFragment--></body></html>");
+            if (text != null)
+                data.SetData(DataFormats.StringFormat, text);
+            return data;
+        }
+
+        public static string Server(string path)
+        {
+            using (var client = new System.Net.Http.HttpClient())
+                return client.GetStringAsync(Config.Url.bagBaseUrl + path).Result;
         }
     }
 }
