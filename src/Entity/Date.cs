@@ -22,12 +22,12 @@ namespace Catcher.Entity
 		}
 		public int month
 		{
-			get { return dt.Month + 1; }
+			get { return dt.Month; }
 			set
 			{
 				try
 				{
-					dt = new DateTime(dt.Year, value - 1, dt.Day);
+					dt = new DateTime(dt.Year, value, dt.Day);
 				}
 				catch (Exception)
 				{

@@ -150,6 +150,12 @@ namespace Catcher.Tests
             Assert.Equal(leap + 1 + "-02-28", Ui.Field("start_date").content);
             press("flowLayoutPanel3", "30日");
             Assert.Equal(leap + 1 + "-02-28", Ui.Row(form, "start_date").Cells[1].Value);
+
+            // The Date entity counts months from 1 to 12, as DateTime does.
+            var date = new Date { day = 1 };
+            Assert.Equal(DateTime.Now.Month, date.month);
+            Assert.Empty(Ui.Answering(() => date.month = 1));
+            Assert.Equal(1, date.month);
         }
 
         [Fact]
