@@ -169,8 +169,12 @@ namespace Catcher.views
                         continue;
                     }
                     // Relative hrefs are resolved against the page base. An href that Uri cannot
-                    // parse throws UriFormatException out of this method.
-                    Uri newUri = new Uri(new Uri(baseurl), link);
+                    // parse is skipped.
+                    Uri newUri;
+                    if (!Uri.TryCreate(new Uri(baseurl), link, out newUri))
+                    {
+                        continue;
+                    }
                     string uristr = newUri.AbsoluteUri;
                     // Anchors with either of these two labels are skipped and never become rows.
                     if (show== "网页快照" || show == "类似结果")
@@ -398,9 +402,8 @@ namespace Catcher.views
             if (exts.IsNotEmpty())
             {
                 // The setting may separate extensions with commas or semicolons, and blank entries
-                // are dropped. Entries are not trimmed or lowercased, so "pdf; doc" only matches
-                // "pdf".
-                list = exts.Replace(",", ";").Split(';').Filter(en=>en.Trim().IsNotEmpty()).ToList();
+                // are dropped. Entries are trimmed and lowercased, like the rows' extensions.
+                list = exts.Replace(",", ";").Split(';').Filter(en=>en.Trim().IsNotEmpty()).Map(en=>en.Trim().ToLower()).ToList();
             }
             foreach (ListViewItem lvi in listView1.Items)
             {
@@ -419,7 +422,7 @@ namespace Catcher.views
             string exts = ConfigurationManager.AppSettings["OfficeExtName"];
             if (exts.IsNotEmpty())
             {
-                list = exts.Replace(",", ";").Split(';').Filter(en=>en.Trim().IsNotEmpty()).ToList();
+                list = exts.Replace(",", ";").Split(';').Filter(en=>en.Trim().IsNotEmpty()).Map(en=>en.Trim().ToLower()).ToList();
             }
             foreach (ListViewItem lvi in listView1.Items)
             {
@@ -482,6 +485,8 @@ namespace Catcher.views
         private void btndelback_Click(object sender, EventArgs e)
         {
             string delback = tbdelback.Text.Trim();
+            if (delback.IsEmpty())
+                return;
             int index = listView1.Columns["source"].Index;
             foreach (ListViewItem lvi in listView1.Items)
             {
@@ -496,9 +501,10 @@ namespace Catcher.views
 
         private void btndel_Click(object sender, EventArgs e)
         {
-            // The match is case-sensitive, as the button label says. String.Replace throws
-            // ArgumentException when the search text is empty.
+            // The match is case-sensitive, as the button label says. An empty box changes nothing.
             string delback = tbdel.Text;
+            if (delback.IsEmpty())
+                return;
             int index = listView1.Columns["source"].Index;
             foreach (ListViewItem lvi in listView1.Items)
             {
@@ -512,6 +518,8 @@ namespace Catcher.views
             // Both replace pairs act only on the source column and are case-sensitive.
             string oldstr = tbrep1.Text;
             string newstr = tbrep2.Text;
+            if (oldstr.IsEmpty())
+                return;
             int index = listView1.Columns["source"].Index;
             foreach (ListViewItem lvi in listView1.Items)
             {
@@ -524,6 +532,8 @@ namespace Catcher.views
         {
             string oldstr = tbrep3.Text;
             string newstr = tbrep4.Text;
+            if (oldstr.IsEmpty())
+                return;
             int index = listView1.Columns["source"].Index;
             foreach (ListViewItem lvi in listView1.Items)
             {

@@ -79,6 +79,9 @@ namespace Catcher.Tests
             var said = Ui.Answering(() => Ui.Call(form, "listView1_DragDrop", null, Ui.Drop(text)));
             Assert.Equal(new[] { "没有发现链接" }, said);
             Assert.Equal(6, List(form).Items.Count);
+
+            Ui.Call(form, "listView1_DragDrop", null, Ui.Drop(Ui.Html("http://conf.example/", "<a href=\"http://[x\">坏链接</a> <a href=\"g.pdf\">报告G</a>")));
+            Assert.Equal(new[] { "报告G" }, List(form).Items.Cast<ListViewItem>().Skip(6).Select(r => Cell(r, "title")));
         }
 
         [Fact]
@@ -117,6 +120,10 @@ namespace Catcher.Tests
             var form = OpenWithLinks();
             var first = List(form).Items[0];
             Action<string, string> set = (box, text) => Ui.Find<TextBox>(form, box).Text = text;
+            foreach (var button in new[] { "btndelback_Click", "btndel_Click", "btnreplace_Click", "btnreplace2_Click" })
+                Ui.Click(form, button);
+            Assert.Equal("http://conf.example/list/docs/a.pdf", Cell(first, "source"));
+
 
             set("tbdelback", "/DOCS");
             Ui.Click(form, "btndelback_Click");
