@@ -93,6 +93,7 @@ namespace Catcher.Entity
                                         else
                                             errorStr = "没有成功获取otherName";
                                     }
+                                    _strOtherName.Dispose();
 
                                 }
 
@@ -143,7 +144,7 @@ namespace Catcher.Entity
                     int tSum = 0;
                     x.ForEach(y =>
                     {
-                        var _path = Path.GetExtension(y.filename);
+                        var _path = Path.GetExtension(y.filename.ToLower());
                         if (videoList.Contains(_path))
                             vSum++;
                         else
@@ -191,7 +192,7 @@ namespace Catcher.Entity
                     if (srtSum == 1)
                     {
                         List<ThreeName> t2t = new List<ThreeName>();
-                        var x1 = x.FirstOrDefault(z => videoList.Contains(Path.GetExtension(z.filename)));
+                        var x1 = x.FirstOrDefault(z => videoList.Contains(Path.GetExtension(z.filename.ToLower())));
                         if (x1 != null)
                             t2t.Add(x1);
                         var x2 = x.FirstOrDefault(z => Path.GetExtension(z.filename) == srtStr);
@@ -210,8 +211,8 @@ namespace Catcher.Entity
                     //用于改名
                     dowithList.ForEach(x =>
                     {
-                        var video = x.FirstOrDefault(y => videoList.Contains(Path.GetExtension(y.filename)));
-                        var other = x.FirstOrDefault(y => !videoList.Contains(Path.GetExtension(y.filename)));
+                        var video = x.FirstOrDefault(y => videoList.Contains(Path.GetExtension(y.filename.ToLower())));
+                        var other = x.FirstOrDefault(y => !videoList.Contains(Path.GetExtension(y.filename.ToLower())));
                         if (video != null && other != null)
                         {
                             other.filename = video.filename + engSurfixStr;
@@ -219,6 +220,7 @@ namespace Catcher.Entity
                         }
                     });
                 }
+                formTv.Dispose();
             }
 
             return altering;

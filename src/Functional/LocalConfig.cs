@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using Guodao;
 
 namespace Catcher.Functional
 {
@@ -22,7 +23,8 @@ namespace Catcher.Functional
                     p.Add(new KeyValuePair<string, string>("username", Config.Environment.CurrentUser.userId));
                     p.Add(new KeyValuePair<string, string>("bagname", Config.Environment.CurrentBag.bagCode));
                     var json = Net.Http.getJSONString(Config.Url.getfieldsorts, p);
-                    writeJSONFile(Config.Environment.CurrentBag.bagCode, json);
+                    if (json.IsNotEmpty())
+                        writeJSONFile(Config.Environment.CurrentBag.bagCode, json);
                     return json;
                 }
                 catch (Exception e)

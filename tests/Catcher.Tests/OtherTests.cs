@@ -42,9 +42,9 @@ namespace Catcher.Tests
             Assert.Equal("没有成功获取otherName", error);
 
             var many = Altered(new List<ThreeName> {
-                Name(1, "a.mp4", "A"), Name(2, "a.srt", "A"), Name(3, "b.flv", "B"), Name(4, "b.txt", "B"), Name(5, "b.srt", "B") }, out error);
+                Name(1, "a.mp4", "A"), Name(2, "a.srt", "A"), Name(3, "b.FLV", "B"), Name(4, "b.txt", "B"), Name(5, "b.srt", "B") }, out error);
             Assert.Equal(new[] { 2, 5 }, many.Select(n => n.id).OrderBy(i => i));
-            Assert.Equal(new[] { "a.mp4.eng.srt", "b.flv.eng.srt" }, many.OrderBy(n => n.id).Select(n => n.filename));
+            Assert.Equal(new[] { "a.mp4.eng.srt", "b.FLV.eng.srt" }, many.OrderBy(n => n.id).Select(n => n.filename));
         }
 
         [Fact]
@@ -81,6 +81,20 @@ namespace Catcher.Tests
             Assert.Equal(1, Ui.Field("meeting_id").position);
             Assert.Equal(2, Ui.Field("title").position);
             Assert.Equal(14, Ui.Field("bag_name").position);
+
+            // A failed fetch leaves the file that the fallback writes as it was.
+            var cached = System.IO.File.ReadAllText("meeting.txt");
+            var address = Config.Url.getfieldsorts;
+            Config.Url.getfieldsorts = "http://127.0.0.1:9/sorts";
+            try
+            {
+                Assert.Equal("", LocalConfig.readJSONFile("meeting.field.sort"));
+            }
+            finally
+            {
+                Config.Url.getfieldsorts = address;
+            }
+            Assert.Equal(cached, System.IO.File.ReadAllText("meeting.txt"));
         }
 
         [Fact]
