@@ -28,7 +28,7 @@ namespace Catcher.Functional
 
                             fs.ForEach(f =>
                             {
-                                var field = Config.Environment.CurrentBag.fields.First(x => x.name == f.Key);
+                                var field = Config.Environment.CurrentBag.fields.FirstOrDefault(x => x.name == f.Key);
                                 if (field != null)
                                     field.position = f.Value;
                             });

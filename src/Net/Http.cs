@@ -78,7 +78,7 @@ namespace Catcher.Net
                     return null;
                 }
                 string result = response.Content.ReadAsStringAsync().Result;
-                netinvoke.responseresult = response.ToString();
+                netinvoke.responseresult = result;
                 if (result.Trim().Length > 0)
                 {
                     Functional.Log.netLog(response.StatusCode.ToString(), url, "YES");
@@ -164,7 +164,7 @@ namespace Catcher.Net
             }
             catch (Exception ex)
             {
-                result = ex.Message;
+                result = "";
                 netinvoke.errormsg = ex.Message;
                 Functional.Log.netLog("500", url, ex.Message);
 

@@ -344,8 +344,9 @@ namespace Catcher.views
             }
             catch (Exception ex)
             {
-                // Any exception ends the save with no message, and the form keeps its content.
+                // Any exception ends the save with its message, and the form keeps its content.
                 string strMessage = ex.Message;
+                MessageBox.Show(strMessage);
             }
         }
 
