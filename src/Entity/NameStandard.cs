@@ -35,43 +35,42 @@ namespace Catcher.Entity
         {
             errorStr = string.Empty;
             List<ThreeName> altering = new List<ThreeName>();
-            int _c = namesList.Count;
-            if (_c == 2 || _c == 3)
+            int count = namesList.Count;
+            if (count == 2 || count == 3)
             {
                 var doctypewhere = namesList.Where(x => doctypeList.Contains(x.doctype));
                 var titlewhere = namesList.Where(x => (!string.IsNullOrEmpty(x.title)
                 || !string.IsNullOrEmpty(x.sectitle)) || !string.IsNullOrEmpty(x.paratitle));
-                if (doctypewhere != null && doctypewhere.Count() == _c)
+                if (doctypewhere != null && doctypewhere.Count() == count)
                 {
-                    if (titlewhere != null && titlewhere.Count() == _c)
+                    if (titlewhere != null && titlewhere.Count() == count)
                     {
                         var videofile = namesList.Where(x => videoList.Contains(Path.GetExtension(x.filename.ToLower()))).ToList();
                         var nvideofile = namesList.Where(x => !videoList.Contains(Path.GetExtension(x.filename.ToLower()))).ToList();
-                        int _vc = videofile.Count;
+                        int videoCount = videofile.Count;
 
-                        if (_vc == 1)
+                        if (videoCount == 1)
                         {
                             if (nvideofile != null && nvideofile.Count > 0)
                             {
                                 var fn = videofile[0].filename;
-                                string _v = fn + engSurfixStr;
-                                var _x1 = nvideofile[0];
-                                if (_x1 != null)
+                                var subtitle = nvideofile[0];
+                                if (subtitle != null)
                                 {
-                                    _x1.filename = _v;
-                                    altering.Add(_x1);
+                                    subtitle.filename = fn + engSurfixStr;
+                                    altering.Add(subtitle);
                                 }
                                 //以下为可选项
-                                if (_c == 3)
+                                if (count == 3)
                                 {
                                     string others = null;
-                                    var _strOtherName = new Catcher.views.FrmOtherName();
-                                    _strOtherName.OtherNameCallback = x =>
+                                    var otherNameForm = new FrmOtherName();
+                                    otherNameForm.OtherNameCallback = x =>
                                     {
                                         others = string.Format("{0}.{1}.srt", fn, x);
                                     };
 
-                                    if (DialogResult.OK == _strOtherName.ShowDialog())
+                                    if (DialogResult.OK == otherNameForm.ShowDialog())
                                     {
                                         if (!string.IsNullOrEmpty(others))
                                         {
@@ -93,7 +92,7 @@ namespace Catcher.Entity
                                         else
                                             errorStr = "没有成功获取otherName";
                                     }
-                                    _strOtherName.Dispose();
+                                    otherNameForm.Dispose();
 
                                 }
 
@@ -103,7 +102,7 @@ namespace Catcher.Entity
                         }
                         else
                         {
-                            if (_vc < 1)
+                            if (videoCount < 1)
                                 errorStr = "没有视频文件";
                             else
                                 errorStr = "视频文件多于1个";
@@ -115,20 +114,19 @@ namespace Catcher.Entity
                 else
                     errorStr = string.Format("至少有1个的doctype不在（{0}）之内。", string.Join(",", doctypeList));
             }
-            else if (_c > 3)
+            else if (count > 3)
             {
                 var docTitleGroup = namesList.Where(x => doctypeList.Contains(x.doctype.ToUpper())).Where(x => (!string.IsNullOrEmpty(x.title) || !string.IsNullOrEmpty(x.sectitle)) || !string.IsNullOrEmpty(x.paratitle)).GroupBy(x => new { x.title, x.sectitle, x.paratitle });
                 List<List<ThreeName>> allGroupList = new List<List<ThreeName>>();
-                foreach (var _g in docTitleGroup)
+                foreach (var group in docTitleGroup)
                 {
-                    List<ThreeName> _l = new List<ThreeName>();
-                    foreach (var _x in _g)
+                    List<ThreeName> groupList = new List<ThreeName>();
+                    foreach (var name in group)
                     {
-                        var _1 = _x;
-                        if (_1 != null)
-                            _l.Add(_1);
+                        if (name != null)
+                            groupList.Add(name);
                     }
-                    allGroupList.Add(_l);
+                    allGroupList.Add(groupList);
                 }
 
 
@@ -139,13 +137,12 @@ namespace Catcher.Entity
                 List<List<ThreeName>> tmList = new List<List<ThreeName>>();
                 allGroupList.ForEach(x =>
                 {
-                    int _c1 = x.Count;
                     int vSum = 0;
                     int tSum = 0;
                     x.ForEach(y =>
                     {
-                        var _path = Path.GetExtension(y.filename.ToLower());
-                        if (videoList.Contains(_path))
+                        var ext = Path.GetExtension(y.filename.ToLower());
+                        if (videoList.Contains(ext))
                             vSum++;
                         else
                             tSum++;
@@ -167,7 +164,6 @@ namespace Catcher.Entity
                 //显示
                 var tv = new TreeView();
                 tv.Dock = DockStyle.Fill;
-                var rootNode = new TreeNode();
 
                 AddNodes(v1t1List, string.Format("1视频，1文本({0})", v1t1List.Count), tv);
                 AddNodes(v1tMList, string.Format("1视频，多文本({0})", v1tMList.Count), tv);
@@ -191,15 +187,15 @@ namespace Catcher.Entity
                     });
                     if (srtSum == 1)
                     {
-                        List<ThreeName> t2t = new List<ThreeName>();
-                        var x1 = x.FirstOrDefault(z => videoList.Contains(Path.GetExtension(z.filename.ToLower())));
-                        if (x1 != null)
-                            t2t.Add(x1);
-                        var x2 = x.FirstOrDefault(z => Path.GetExtension(z.filename) == srtStr);
-                        if (x2 != null)
-                            t2t.Add(x2);
-                        if (t2t.Count == 2)
-                            dowithList.Add(t2t);
+                        List<ThreeName> pair = new List<ThreeName>();
+                        var video = x.FirstOrDefault(z => videoList.Contains(Path.GetExtension(z.filename.ToLower())));
+                        if (video != null)
+                            pair.Add(video);
+                        var srt = x.FirstOrDefault(z => Path.GetExtension(z.filename) == srtStr);
+                        if (srt != null)
+                            pair.Add(srt);
+                        if (pair.Count == 2)
+                            dowithList.Add(pair);
                     }
                 });
                 dowithList.AddRange(v1t1List);
@@ -229,15 +225,15 @@ namespace Catcher.Entity
         private void AddNodes(List<List<ThreeName>> list, string tnStr, TreeView tv)
         {
             TreeNode rootTN = new TreeNode(tnStr);
-            for (int count1 = 0; count1 < list.Count; count1++)
+            for (int i = 0; i < list.Count; i++)
             {
-                TreeNode tnT1t = new TreeNode(string.Format("第{0}组", count1 + 1));
-                list[count1].ForEach(x =>
+                TreeNode groupNode = new TreeNode(string.Format("第{0}组", i + 1));
+                list[i].ForEach(x =>
                 {
-                    TreeNode tn1 = new TreeNode(string.Format("{0}({1})", x.id, Path.GetExtension(x.filename)));
-                    tnT1t.Nodes.Add(tn1);
+                    TreeNode fileNode = new TreeNode(string.Format("{0}({1})", x.id, Path.GetExtension(x.filename)));
+                    groupNode.Nodes.Add(fileNode);
                 });
-                rootTN.Nodes.Add(tnT1t);
+                rootTN.Nodes.Add(groupNode);
             }
             tv.Nodes.Add(rootTN);
         }
