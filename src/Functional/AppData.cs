@@ -46,8 +46,7 @@ namespace Catcher.Functional
         static AppData()
         {
             path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            var c=System.IO.Path.DirectorySeparatorChar;
-            sp = c.ToString();
+            sp = Path.DirectorySeparatorChar.ToString();
 
 
         }

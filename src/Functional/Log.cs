@@ -33,9 +33,8 @@ namespace Catcher.Functional
                 }
 
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                var s = e.Message;
             }
         }
         public static void closeNetLog()
@@ -47,10 +46,10 @@ namespace Catcher.Functional
 
         public static void debug(string s)
         {
-            var swNet = new StreamWriter("debug.txt", true);
-            swNet.WriteLine(string.Format("{0}\r{1}", DateTime.Now.ToString(), s));
-            swNet.Flush();
-            swNet.Close();
+            var swDebug = new StreamWriter("debug.txt", true);
+            swDebug.WriteLine(string.Format("{0}\r{1}", DateTime.Now.ToString(), s));
+            swDebug.Flush();
+            swDebug.Close();
 
         }
     }

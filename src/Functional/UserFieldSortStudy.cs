@@ -36,7 +36,7 @@ namespace Catcher.Functional
 
             try
             {
-                string s = Functional.AppData.Read(Config.Environment.CurrentBag.bagCode, "autofieldsort.txt") as string;
+                string s = Functional.AppData.Read(Config.Environment.CurrentBag.bagCode, "autofieldsort.txt");
                 if (s != null && s != "")
                 {
                     d = JsonConvert.DeserializeObject<Dictionary<string, int>>(s);
