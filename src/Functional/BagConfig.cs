@@ -13,11 +13,11 @@ namespace Catcher.Functional
         public static void createBag(string bagJsonString)
         {
             LocalConfig.writeJSONFile("bag", bagJsonString);
-            var env = Stream.ToObject(bagJsonString, typeof(Bag)) as Bag;
-            if (env != null)
+            var bag = Stream.ToObject(bagJsonString, typeof(Bag)) as Bag;
+            if (bag != null)
             {
-                Config.Environment.CurrentBag = env;
-                var sorts = LocalConfig.readJSONFile(env.bagCode + ".fieldsort");
+                Config.Environment.CurrentBag = bag;
+                var sorts = LocalConfig.readJSONFile(bag.bagCode + ".fieldsort");
                 if (sorts.IsNotEmpty())
                 {
                     try

@@ -12,8 +12,8 @@ namespace Catcher.Functional
         {
             try
             {
-                var bagjson = File.ReadAllText(filename + ".txt");
-                return bagjson;
+                var json = File.ReadAllText(filename + ".txt");
+                return json;
             }
             catch (Exception ex)
             {

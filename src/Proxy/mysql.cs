@@ -43,11 +43,11 @@ namespace Catcher.Proxy
                 if (conn == null)
                     return "不能创建数据连接";
 
-                var propers = fields.Filter(f => Guodao.common.IsNotEmpty(f.content) && f.primarykey == false);
-                var names = propers.Map(f => f.name);
-                var names2 = names.Map(f => quoteName(f) + "=?" + f);
-                var values = propers.Map(f => f.content.ToString().Trim()).ToArray();
-                var sql = "insert into " + quoteName(tablename) + " set " + names2.Join(",");
+                var properties = fields.Filter(f => Guodao.common.IsNotEmpty(f.content) && f.primarykey == false);
+                var names = properties.Map(f => f.name);
+                var assignments = names.Map(f => quoteName(f) + "=?" + f);
+                var values = properties.Map(f => f.content.ToString().Trim()).ToArray();
+                var sql = "insert into " + quoteName(tablename) + " set " + assignments.Join(",");
                 conn.Update(sql, values);
 
                 return "";
