@@ -19,7 +19,7 @@ namespace Catcher.Config
         public static int CurrentFieldRowIndex = 0;
         public static string CurrentFieldRowName = "";
         public static List<Role> AllRoles = new List<Role>();
-        public static int SugguestHeight = 200;
+        public static int SuggestHeight = 200;
         //记录字段的使用次数
         public static Dictionary<string, int> dictUserFieldSortStudy = new Dictionary<string, int>();
         public static int userFieldSortCount = 20;

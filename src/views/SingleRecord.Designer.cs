@@ -73,7 +73,7 @@ namespace Catcher.views
             this.tsmiDelFieldContentItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tbFieldContent = new System.Windows.Forms.TextBox();
             this.cmsFieldTextboxContent = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.tsmiFieldContentChangeToListVieew = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiFieldContentChangeToListView = new System.Windows.Forms.ToolStripMenuItem();
             this.panRightTitleConfirm = new System.Windows.Forms.Panel();
             this.btnFieldValueIsNew = new System.Windows.Forms.Button();
             this.lbFieldName = new System.Windows.Forms.Label();
@@ -190,7 +190,7 @@ namespace Catcher.views
             this.tsmiConferenceOrgan.Name = "tsmiConferenceOrgan";
             this.tsmiConferenceOrgan.Size = new System.Drawing.Size(208, 38);
             this.tsmiConferenceOrgan.Text = "机构评级";
-            this.tsmiConferenceOrgan.Click += new System.EventHandler(this.机构列表ToolStripMenuItem_Click);
+            this.tsmiConferenceOrgan.Click += new System.EventHandler(this.tsmiConferenceOrgan_Click);
             // 
             // toolStrip1
             // 
@@ -634,16 +634,16 @@ namespace Catcher.views
             // 
             this.cmsFieldTextboxContent.ImageScalingSize = new System.Drawing.Size(32, 32);
             this.cmsFieldTextboxContent.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsmiFieldContentChangeToListVieew});
+            this.tsmiFieldContentChangeToListView});
             this.cmsFieldTextboxContent.Name = "cmsFieldTextboxContent";
             this.cmsFieldTextboxContent.Size = new System.Drawing.Size(185, 40);
             // 
-            // tsmiFieldContentChangeToListVieew
+            // tsmiFieldContentChangeToListView
             // 
-            this.tsmiFieldContentChangeToListVieew.Name = "tsmiFieldContentChangeToListVieew";
-            this.tsmiFieldContentChangeToListVieew.Size = new System.Drawing.Size(184, 36);
-            this.tsmiFieldContentChangeToListVieew.Text = "转换视图";
-            this.tsmiFieldContentChangeToListVieew.Click += new System.EventHandler(this.tsmiFieldContentChangeView_Click);
+            this.tsmiFieldContentChangeToListView.Name = "tsmiFieldContentChangeToListView";
+            this.tsmiFieldContentChangeToListView.Size = new System.Drawing.Size(184, 36);
+            this.tsmiFieldContentChangeToListView.Text = "转换视图";
+            this.tsmiFieldContentChangeToListView.Click += new System.EventHandler(this.tsmiFieldContentChangeView_Click);
             // 
             // panRightTitleConfirm
             // 
@@ -789,7 +789,7 @@ namespace Catcher.views
         private System.Windows.Forms.ToolStripMenuItem tsmiDelFieldContentItem;
         private System.Windows.Forms.ToolStripMenuItem tsmiFieldContentChangeView;
         private System.Windows.Forms.ContextMenuStrip cmsFieldTextboxContent;
-        private System.Windows.Forms.ToolStripMenuItem tsmiFieldContentChangeToListVieew;
+        private System.Windows.Forms.ToolStripMenuItem tsmiFieldContentChangeToListView;
         private System.Windows.Forms.ToolStripMenuItem 文件ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 任务ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tsmiLoadLastData;

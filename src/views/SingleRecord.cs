@@ -16,8 +16,8 @@ namespace Catcher.views
 {
     public partial class SingleRecord : Form
     {
-        public delegate void NetworkMessagHandle(string msg);
-        public static NetworkMessagHandle networkMessageHandle;
+        public delegate void NetworkMessageHandle(string msg);
+        public static NetworkMessageHandle networkMessageHandle;
         public SingleRecord()
         {
             InitializeComponent();
@@ -1136,7 +1136,7 @@ namespace Catcher.views
             }
         }
 
-        private void 机构列表ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void tsmiConferenceOrgan_Click(object sender, EventArgs e)
         {
             Process.Start(@"http://");
         }
