@@ -9,7 +9,6 @@ using Catcher.Functional;
 using System.Web;
 using System.Linq;
 using System.Collections.Generic;
-using System.Data;
 using System.Diagnostics;
 
 namespace Catcher.views
@@ -121,10 +120,10 @@ namespace Catcher.views
             var day = DateTime.Now.Year;
             // Tag holds the number set in initPanel; the text carries the 日/月 suffix and is not
             // parsed.
-            var day_str = ((Button)sender).Tag;
-            if(day_str != null)
+            var tag = ((Button)sender).Tag;
+            if(tag != null)
             {
-                int.TryParse(day_str.ToString(), out day);
+                int.TryParse(tag.ToString(), out day);
             }
 
             var date = DateTime.Now;
@@ -144,10 +143,10 @@ namespace Catcher.views
         private void Month_Select_click(object sender, EventArgs e)
         {
             var month = DateTime.Now.Year;
-            var month_str = ((Button)sender).Tag;
-            if (month_str != null)
+            var tag = ((Button)sender).Tag;
+            if (tag != null)
             {
-                int.TryParse(month_str.ToString(), out month);
+                int.TryParse(tag.ToString(), out month);
             }
 
             var date = DateTime.Now;
@@ -165,10 +164,10 @@ namespace Catcher.views
         private void Year_Select_click(object sender, EventArgs e)
         {
             var year = DateTime.Now.Year;
-            var year_str = ((Button)sender).Tag;
-            if(year_str != null)
+            var tag = ((Button)sender).Tag;
+            if(tag != null)
             {
-                int.TryParse(year_str.ToString(), out year);
+                int.TryParse(tag.ToString(), out year);
             }
 
             var date = DateTime.Now;
@@ -273,16 +272,16 @@ namespace Catcher.views
                 if (Config.Environment.CurrentBag.saveurl.IsNotEmpty())//调用webapi
                 {
                     Log.debug("prepare api save");
-                    Dictionary<string, string> dt = new Dictionary<string, string>();
+                    Dictionary<string, string> camelDict = new Dictionary<string, string>();
                     dict.ForEach(kv =>
                     {
                         // Keys are renamed by FieldNameTranslate.toCamel. Two names that map to
                         // the same key also make Add throw.
-                        dt.Add(FieldNameTranslate.toCamel(kv.Key), kv.Value);
+                        camelDict.Add(FieldNameTranslate.toCamel(kv.Key), kv.Value);
                     });
 
                     Log.debug($"api saving");
-                    string retStr = Net.Http.post(Config.Environment.CurrentBag.saveurl, true, dt);
+                    string retStr = Net.Http.post(Config.Environment.CurrentBag.saveurl, true, camelDict);
                     if (retStr.IsEmpty())
                     {
                         result = "没有保存成功";
@@ -345,8 +344,7 @@ namespace Catcher.views
             catch (Exception ex)
             {
                 // Any exception ends the save with its message, and the form keeps its content.
-                string strMessage = ex.Message;
-                MessageBox.Show(strMessage);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -430,10 +428,10 @@ namespace Catcher.views
                 {
                     foreach (var f in fields)
                     {
-                        var f2 = Config.Environment.CurrentBag.getField(f.name);
-                        if (f2 != null)
+                        var field = Config.Environment.CurrentBag.getField(f.name);
+                        if (field != null)
                         {
-                            f2.content = f.content;
+                            field.content = f.content;
                         }
                     }
                     bindDataToDataGridView();
@@ -617,7 +615,6 @@ namespace Catcher.views
 
             //主要代码
             // 获取拖放目标行
-            DataTable dt = (DataTable)dv.DataSource;
             // 将鼠标指针位置从屏幕坐标系统转换为DataGridView的坐标系统
             // 这样才能获取到数据
             Point cp = new Point(x, y);
@@ -631,7 +628,6 @@ namespace Catcher.views
             {
                 return;
             }
-            var fieldName = dv.Rows[rowIndex].Cells[0].Value.ToString();
             dv.CurrentCell = dv.Rows[rowIndex].Cells[0];
             this.switchField();
             var field = Config.Environment.CurrentField;
@@ -676,10 +672,10 @@ namespace Catcher.views
             Config.Environment.CurrentField = Config.Environment.CurrentBag.getCurrentField();
             rebindTextContent();
 
-            var h_s = FieldHistory.Get(Config.Environment.CurrentBag.bagCode, Config.Environment.CurrentFieldRowName);
+            var history = FieldHistory.Get(Config.Environment.CurrentBag.bagCode, Config.Environment.CurrentFieldRowName);
             this.lvFieldHistory.Items.Clear();
-            if (h_s != null)
-                h_s.ForEach(s =>
+            if (history != null)
+                history.ForEach(s =>
                 {
                     var li = new ListViewItem();
                     li.Text = s;
@@ -1036,8 +1032,8 @@ namespace Catcher.views
             {
                 List<KeyValuePair<string, string>> args = new List<KeyValuePair<string, string>>();
                 args.Add(new KeyValuePair<string, string>("s", HttpUtility.UrlEncode(f.content.ToString())));
-                var json2 = Net.Http.getJSONString(selectedurl, args);
-                var ret = Stream.ToObject(json2, typeof(SuggestResult)) as SuggestResult;
+                var json = Net.Http.getJSONString(selectedurl, args);
+                var ret = Stream.ToObject(json, typeof(SuggestResult)) as SuggestResult;
                 if (ret != null)
                 {
                     // Only a suggesturl lookup changes the field status; autovalueurl lookups just
@@ -1076,7 +1072,7 @@ namespace Catcher.views
                 {
                     // When the reply does not parse as a SuggestResult, a plain JSON string array
                     // is accepted instead.
-                    var jsonObj = Stream.ToObject(json2, typeof(List<string>)) as List<string>;
+                    var jsonObj = Stream.ToObject(json, typeof(List<string>)) as List<string>;
                     if (jsonObj != null)
                     {
                         jsonObj.ForEach(v =>
@@ -1091,19 +1087,16 @@ namespace Catcher.views
         void addToSuggestList(string x)
         {
             var v = "";
-            var desc = "";
             // "value@description" entries show in full, but only the trimmed part before the first
-            // '@' is stored in Tag. "A01@Name" stores "A01". Text after a second '@' is dropped.
+            // '@' is stored in Tag. "A01@Name" stores "A01".
             if (x.Contains("@"))
             {
                 var ss = x.Split(new char[] { '@' });
                 v = ss[0].Trim();
-                desc = ss[1].Trim();
             }
             else
             {
                 v = x;
-                desc = x;
             }
 
             var li = new ListViewItem();
@@ -1183,9 +1176,9 @@ namespace Catcher.views
             if (lvTempData.SelectedItems.Count > 0)
             {
                 var li = lvTempData.SelectedItems[0];
-                var fn = li.Text;
-                var fc = li.SubItems[1].Text;
-                setFieldContent(fn, fc);
+                var fieldName = li.Text;
+                var content = li.SubItems[1].Text;
+                setFieldContent(fieldName, content);
             }
         }
         
