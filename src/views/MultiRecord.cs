@@ -98,7 +98,7 @@ namespace Catcher.views
                 List<Field> existfields = listFields.Filter(c => c.name.In("id,extname,title", ',')).ToList();
                 if (existfields.Count()!=3)
                 {
-                    string lacks = "id,extname,title".Split(',').ToList().Filter(b => b.NotIn(existfields.Map(n => n.name))).Map(y=>y).Join(",");
+                    string lacks = "id,extname,title".Split(',').ToList().Filter(b => b.NotIn(existfields.Map(n => n.name))).Join(",");
                     MessageBox.Show("没有约字的字段:" + lacks + "，不能采集");
                     this.Close();
                 }
@@ -157,10 +157,8 @@ namespace Catcher.views
                 {
                     return;
                 }
-                MatchCollection matchs = GetText.regAllLink.Matches(html);
-                List<Tuple<string, string, string>> titleUrlPairs
-                    = new List<Tuple<string, string, string>>();
-                foreach (Match m in matchs)
+                MatchCollection matches = GetText.regAllLink.Matches(html);
+                foreach (Match m in matches)
                 {
                     string link = m.Groups["link"].Value.Trim();//href
                     string show = m.Groups["show"].Value.Trim();//a 标签包含文字
@@ -188,8 +186,8 @@ namespace Catcher.views
                         // is "v2.pdf", and for "x.php?id=1" it is "php?id=1"; both are longer than
                         // 4 characters and so become "".
                         string ext = "";
-                        string[] ss1 = link.Split('/');
-                        string lastpart = ss1.LastOrDefault();
+                        string[] segments = link.Split('/');
+                        string lastpart = segments.LastOrDefault();
                         
                         if (lastpart.IsNotEmpty() && lastpart.Contains("."))
                         {
@@ -271,37 +269,37 @@ namespace Catcher.views
                     {
                         // The collector, collecttime, product and bagname values are always
                         // overwritten here, whatever the cells held.
-                        Field cuFied=rowrecord.FirstOrDefault(_f => _f.name == "collector");
-                        if (cuFied != null)
+                        Field cuField=rowrecord.FirstOrDefault(_f => _f.name == "collector");
+                        if (cuField != null)
                         {
-                            cuFied.content = Environment.CurrentUser.userId;
+                            cuField.content = Environment.CurrentUser.userId;
                         }
                         else
                         {
                             rowrecord.Add(new Field("collector", Environment.CurrentUser.userId));
                         }
-                        cuFied = rowrecord.FirstOrDefault(_f => _f.name == "collecttime");
-                        if (cuFied != null)
+                        cuField = rowrecord.FirstOrDefault(_f => _f.name == "collecttime");
+                        if (cuField != null)
                         {
-                            cuFied.content = DateTime.Now.ToString();
+                            cuField.content = DateTime.Now.ToString();
                         }
                         else
                         {
                             rowrecord.Add(new Field("collecttime", DateTime.Now.ToString()));
                         }
-                        cuFied = rowrecord.FirstOrDefault(_f => _f.name == "product");
-                        if (cuFied != null)
+                        cuField = rowrecord.FirstOrDefault(_f => _f.name == "product");
+                        if (cuField != null)
                         {
-                            cuFied.content = "catcher";
+                            cuField.content = Environment.ProductName;
                         }
                         else
                         {
-                            rowrecord.Add(new Field("product", "catcher"));
+                            rowrecord.Add(new Field("product", Environment.ProductName));
                         }
-                        cuFied = rowrecord.FirstOrDefault(a => a.name == "bagname");
-                        if (cuFied != null)
+                        cuField = rowrecord.FirstOrDefault(a => a.name == "bagname");
+                        if (cuField != null)
                         {
-                            cuFied.content = Environment.CurrentBag.bagCode;
+                            cuField.content = Environment.CurrentBag.bagCode;
                         }
                         else
                         {
@@ -502,14 +500,14 @@ namespace Catcher.views
         private void btndel_Click(object sender, EventArgs e)
         {
             // The match is case-sensitive, as the button label says. An empty box changes nothing.
-            string delback = tbdel.Text;
-            if (delback.IsEmpty())
+            string delstr = tbdel.Text;
+            if (delstr.IsEmpty())
                 return;
             int index = listView1.Columns["source"].Index;
             foreach (ListViewItem lvi in listView1.Items)
             {
                 string link = lvi.SubItems[index].Text;
-                lvi.SubItems[index].Text = link.Replace(delback, "");
+                lvi.SubItems[index].Text = link.Replace(delstr, "");
             }
         }
 
