@@ -30,8 +30,7 @@ namespace Catcher.Net
                 netinvoke.requestparams = url;
                 HttpClient client = new HttpClient();
                 client.Timeout = new System.TimeSpan(0, 0, 5);
-                var cResponse = client.GetAsync(new Uri(url));
-                var response = cResponse.Result;
+                var response = client.GetAsync(new Uri(url)).Result;
                 netinvoke.requeststatus = response.StatusCode;
                 string result = response.Content.ReadAsStringAsync().Result;
                 netinvoke.responseresult = result;
@@ -66,9 +65,7 @@ namespace Catcher.Net
 
                 var client = new HttpClient();
                 client.Timeout = new TimeSpan(0, 0, 20);
-                var cResponse = client.GetAsync(new Uri(url));
-
-                var response = cResponse.Result;
+                var response = client.GetAsync(new Uri(url)).Result;
 
                 netinvoke.requeststatus = response.StatusCode;
                 if (response.StatusCode != HttpStatusCode.OK)
